@@ -130,7 +130,7 @@ namespace SteamToolApplication
         private void AssignSteamPath()
         {
             RegistryKey key = Registry.ClassesRoot;
-            key = key.OpenSubKey(@"\steam\Shell\Open\Command");
+            key = key.OpenSubKey(@"steam\Shell\Open\Command");
             if (key != null)
             {
                 object val = key.GetValue("");
@@ -205,7 +205,7 @@ namespace SteamToolApplication
                         }
                         // The list holds bare folder names; full paths are rebuilt through
                         // GetStorageGameDir.
-                        value = value.Substring(value.LastIndexOf(@"\") + 1);
+                        value = Path.GetFileName(value);
                         gamesListBox.Items.Add(value);
                     }
                 }
@@ -284,7 +284,7 @@ namespace SteamToolApplication
                         MessageBox.Show(ERROR_NTFS_REQUIRED_FOR_ACTION, "SteamTool Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
 
-                    value = value.Substring(value.LastIndexOf(@"\") + 1);
+                    value = Path.GetFileName(value);
 
                     // Prevent adding a junction point to the list.
                     if (!exists)
