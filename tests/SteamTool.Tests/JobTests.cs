@@ -156,14 +156,19 @@ namespace SteamTool.Tests
         [Fact]
         public void WarningLabelAndIconShowLastMessage()
         {
-            using (Ui ui = new Ui(new[] { "GameA" }, "GameA", "GameC*"))
+            using (Ui ui = new Ui(new[] { "GameA" }, "GameA", "GameB", "GameC*"))
             {
                 ui.Open();
-                ui.Select("gamesListBox", "GameA");
+                ui.Select("steamListBox", "GameA");
+                ui.Click("warningBox");
+                ui.Select("gamesListBox", "GameB");
+                ui.Click("linkButton");
                 ui.Click("warningBox");
                 ui.Click("warningLabel");
-                Assert.Equal(new[] { "Warning", "Warning" }, ui.Captions);
-                Assert.All(ui.Messages, m => Assert.StartsWith("The selected game folder exists in both locations.", m));
+                Assert.Equal(new[] { "Warning", "Success", "Warning" }, ui.Captions);
+                Assert.StartsWith("The selected game folder exists in both locations.", ui.Messages[0]);
+                Assert.Equal("Successfully linked 'GameB' into Steam.", ui.Messages[1]);
+                Assert.Equal(ui.Messages[1], ui.Messages[2]);
             }
         }
 
