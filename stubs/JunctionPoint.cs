@@ -19,7 +19,7 @@ namespace Monitor.Core.Utilities
             if (Exists(junctionPoint))
             {
                 if (!overwrite)
-                    throw new IOException("Directory already exists and overwrite parameter is false.");
+                    throw new IOException("A link already exists at " + junctionPoint + ".");
                 Delete(junctionPoint);
             }
             new UnixSymbolicLinkInfo(junctionPoint).CreateSymbolicLinkTo(ToUnix(targetDir));
