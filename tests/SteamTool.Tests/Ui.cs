@@ -44,9 +44,10 @@ namespace SteamTool.Tests
                 MakeGame(Common, game);
             foreach (string game in storedGames)
             {
-                MakeGame(Storage, game.TrimEnd('*'));
-                if (game.EndsWith("*"))
-                    Monitor.Core.Utilities.JunctionPoint.Create(Path.Combine(Common, game.TrimEnd('*')), Path.Combine(Storage, game.TrimEnd('*')), false);
+                string name = game.TrimEnd('*');
+                MakeGame(Storage, name);
+                if (name != game)
+                    Monitor.Core.Utilities.JunctionPoint.Create(Path.Combine(Common, name), Path.Combine(Storage, name), false);
             }
             Register(Root);
             timer.Tick += AnswerDialogs;
@@ -76,7 +77,7 @@ namespace SteamTool.Tests
             Form = new Window();
             typeof(SteamRelocate).GetField("forceLetter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, !anyDrive);
             Form.Show();
-            Pump(() => System.Windows.Forms.Form.ActiveForm == Form);
+            Pump();
             return Form;
         }
 
