@@ -261,6 +261,12 @@ namespace SteamToolApplication
                         // as the NTFS error.
                         if (target == null) flagReparseNotEnabled = true;
 
+                        //Keep track of multiple libraries: this target's storage folder against the last one's.
+                        if (destinationPath != null && Path.GetDirectoryName(destinationPath) != Path.GetDirectoryName(target))
+                        {
+                            flagMultJunc = true;
+                        }
+
                         //Check to see if the link's target is invalid or empty. (Remove from list later)
                         destinationPath = target;
                         if (!Directory.Exists(target))
@@ -269,19 +275,6 @@ namespace SteamToolApplication
                             // for the Messages button and still counted in junction_targets.
                             error_not_in_destination.Add(value.Replace(@"\\", @"\"));
                         }
-
-                        //Keep track of multiple libraries.
-                        if (destinationPath != target && destinationPath != null)
-                        {
-                            flagMultJunc = true;
-                        }
-                    }
-
-                    if (flagMultJunc)
-                        ShowWarning(WARNING_MULTI_JUNCTION);
-                    if (flagReparseNotEnabled)
-                    {
-                        MessageBox.Show(ERROR_NTFS_REQUIRED_FOR_ACTION, "SteamTool Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
 
                     value = Path.GetFileName(value);
@@ -289,6 +282,12 @@ namespace SteamToolApplication
                     // Prevent adding a junction point to the list.
                     if (!exists)
                         steamListBox.Items.Add(value);
+                }
+                if (flagMultJunc)
+                    ShowWarning(WARNING_MULTI_JUNCTION);
+                if (flagReparseNotEnabled)
+                {
+                    MessageBox.Show(ERROR_NTFS_REQUIRED_FOR_ACTION, "SteamTool Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             //Assign the storage directory if it is still unknown.
@@ -733,8 +732,8 @@ namespace SteamToolApplication
 
         /// <summary>
         /// Copies a game to storage, removes the Steam folder and leaves a junction in its place.
-        /// Returns null when it refuses or when removal finally fails. The source size is measured
-        /// before copying so the copy can be checked against it.
+        /// Returns null when it refuses, when the copy's size differs, or when removal finally
+        /// fails. The source size is measured before copying so the copy can be checked against it.
         /// </summary>
         public string MoveGameToStorage(string gameDir)
         {
@@ -771,7 +770,7 @@ namespace SteamToolApplication
                     // hold files time to release them.
                     for (int attempt = 0; attempt < 3; attempt++)
                     {
-                        Directory.Delete(SteamGameDir, true);
+                        try { Directory.Delete(SteamGameDir, true); } catch (IOException) { }
                         if (!Directory.Exists(SteamGameDir))
                         {
                             break;
@@ -797,7 +796,7 @@ namespace SteamToolApplication
                     // original.
                     MessageBox.Show(ERROR_COPYING_STEAM_TO_STORAGE, "SteamTool Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     //Can't be sure it transfered correctly. Don't remove originals or create a link.
-                    return gameDir;
+                    return null;
                 }
                 
             }
@@ -890,7 +889,7 @@ namespace SteamToolApplication
                     {
                         for (int attempt = 0; attempt < 3; attempt++)
                         {
-                            Directory.Delete(GameDirStorage, true);
+                            try { Directory.Delete(GameDirStorage, true); } catch (IOException) { }
                             if (!Directory.Exists(GameDirStorage))
                             {
                                 break;
@@ -911,7 +910,7 @@ namespace SteamToolApplication
                     else
                     {
                         MessageBox.Show("WARNING: File size copied to the Steam folder (" + newSize + ") does not match the file size copied from Storage (" + originalSize + ").\n\nThe original has not been deleted from " + StorageDir);
-                        return gameDir;
+                        return null;
                     }
                 }
                 else
@@ -1216,7 +1215,8 @@ namespace SteamToolApplication
             if (e.KeyCode == Keys.F5)
             {
                 AssignSteamPath();
-                UpdateGamesListBox(gamesPath, commonPath);
+                if (gamesPath != null)
+                    UpdateGamesListBox(gamesPath, commonPath);
             }
         }
 
@@ -1225,7 +1225,8 @@ namespace SteamToolApplication
             if (e.KeyCode == Keys.F5)
             {
                 AssignSteamPath();
-                UpdateGamesListBox(gamesPath, commonPath);
+                if (gamesPath != null)
+                    UpdateGamesListBox(gamesPath, commonPath);
             }
         }
 
@@ -1234,7 +1235,8 @@ namespace SteamToolApplication
             if (e.KeyCode == Keys.F5)
             {
                 AssignSteamPath();
-                UpdateGamesListBox(gamesPath, commonPath);
+                if (gamesPath != null)
+                    UpdateGamesListBox(gamesPath, commonPath);
             }
         }
 
@@ -1255,7 +1257,7 @@ namespace SteamToolApplication
         {
             // Only the height is saved, because the form's minimum and maximum sizes fix the width
             // at 650.
-            Settings.Default.WinHeight = Form.ActiveForm.Height;
+            Settings.Default.WinHeight = Height;
             Settings.Default.Save();
         }
 
@@ -1263,10 +1265,10 @@ namespace SteamToolApplication
         {
             // A saved height below the minimum, including an unset 0, is ignored. Otherwise the
             // height is applied and the form is centered vertically on the primary screen.
-            if (Settings.Default.WinHeight >= Form.ActiveForm.MinimumSize.Height)
+            if (Settings.Default.WinHeight >= MinimumSize.Height)
             {
-                Form.ActiveForm.Height = Settings.Default.WinHeight;
-                Form.ActiveForm.Top = (Screen.PrimaryScreen.Bounds.Height - Form.ActiveForm.Height) / 2;
+                Height = Settings.Default.WinHeight;
+                Top = (Screen.PrimaryScreen.Bounds.Height - Height) / 2;
             }
         }
 

@@ -138,6 +138,14 @@ namespace SteamTool.Tests
                 ui.PressF5(ui.Form);
                 Assert.Contains("GameE", ui.Items("steamListBox"));
             }
+            // Before any storage folder is chosen or found.
+            using (Ui ui = new Ui(new[] { "GameA" }))
+            {
+                ui.Open();
+                Ui.MakeGame(ui.Common, "GameB");
+                ui.PressF5(ui.Get<ListBox>("steamListBox"));
+                Assert.Equal(new[] { "GameA", "GameB" }, ui.Items("steamListBox").OrderBy(g => g));
+            }
         }
 
         [Fact]
@@ -198,6 +206,19 @@ namespace SteamTool.Tests
                 ui.Open();
                 Ui.Pump(() => ui.Form.Height == 420);
                 Assert.Equal(420, ui.Form.Height);
+
+                // Closed and opened again while another window of the application is active.
+                using (Form other = new Form { Height = 500 })
+                {
+                    ui.Form.Height = 450;
+                    other.Show();
+                    Ui.Pump(() => Form.ActiveForm == other);
+                    ui.Form.Close();
+                    ui.Open();
+                    Ui.Pump(() => ui.Form.Height == 450);
+                    Assert.Equal(450, ui.Form.Height);
+                    Assert.Equal(500, other.Height);
+                }
             }
         }
     }

@@ -71,28 +71,17 @@ namespace SteamTool.Tests
             return (File.GetAttributes(path) & FileAttributes.ReparsePoint) != 0;
         }
 
-        /// <summary>Opens the window as Program does, as if started with -anydrive unless told otherwise.</summary>
+        /// <summary>
+        /// Opens the window as Program does, as if started with -anydrive unless told otherwise, and
+        /// waits until the window manager has made it the active window.
+        /// </summary>
         public SteamRelocate Open(bool anyDrive = true)
         {
-            Form = new Window();
+            Form = new SteamRelocate();
             typeof(SteamRelocate).GetField("forceLetter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, !anyDrive);
             Form.Show();
-            Pump();
+            Pump(() => System.Windows.Forms.Form.ActiveForm == Form);
             return Form;
-        }
-
-        /// <summary>
-        /// SteamRelocate as it is, but its Shown handlers wait until the window manager has made
-        /// it the active window. A real start is slow enough for that by itself; a test process's
-        /// later windows show faster than openbox activates them, and Shown reads Form.ActiveForm.
-        /// </summary>
-        private class Window : SteamRelocate
-        {
-            protected override void OnShown(EventArgs e)
-            {
-                Pump(() => ActiveForm == this);
-                base.OnShown(e);
-            }
         }
 
         public T Get<T>(string name) where T : Control
