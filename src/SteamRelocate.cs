@@ -184,7 +184,6 @@ namespace SteamToolApplication
             // earlier UpdateSteamListBox or countJunctions call.
             error_not_in_source.Clear(); 
             gamesListBox.Items.Clear();
-            char letter = gPath[0];
 
             if (Directory.Exists(gPath))
             {
@@ -843,8 +842,6 @@ namespace SteamToolApplication
         {
             string SteamGameDir = GetSteamGameDir(gameDir);
             string GameDirStorage = GetStorageGameDir(gameDir);
-            string SteamDir1 = SteamGameDir.Replace(@"\\", @"\");
-            string StorageDir = GameDirStorage.Replace(@"\\", @"\");
 
             // Links only when the Steam side has neither a folder nor a junction and the stored
             // folder exists. Otherwise it returns null and the caller explains why.
@@ -862,7 +859,6 @@ namespace SteamToolApplication
         {
             string SteamGameDir = GetSteamGameDir(gameDir);
             string GameDirStorage = GetStorageGameDir(gameDir);
-            string SteamDir1 = SteamGameDir.Replace(@"\\", @"\");
             string StorageDir = GameDirStorage.Replace(@"\\", @"\");
 
             string WARNING_UNABLE_TO_DELETE = "SteamTool couldn't remove all of the files from " + StorageDir + " (files were in use).\n\nExit Steam and delete the '" + gameDir + "' folder in Storage using Explorer.";
