@@ -438,8 +438,8 @@ namespace SteamToolApplication
         {
             ulong currentSteamFreeMB = 0;
             ulong currentGamesFreeMB = 0;
-            ulong dest1MB = 0;
-            ulong dest2MB = 0;
+            ulong afterSteamFreeMB = 0;
+            ulong afterGamesFreeMB = 0;
             ulong spaceUsedByFolder = 0;
             ulong spaceRequired = 0;
             string path = "";
@@ -500,10 +500,10 @@ namespace SteamToolApplication
             // value. The "a - b > a" test catches that wrap and clamps to 0. Example: 500 MB free
             // minus 800 MB wraps far above 500, so the result is 0.
             currentSteamFreeMB = BtoMB(FreeSpaceOnDrive(steamLetter)); currentGamesFreeMB = BtoMB(FreeSpaceOnDrive(gamesLetter));
-                     if (target == "steam")  {dest1MB = currentSteamFreeMB - spaceRequired; if (currentSteamFreeMB - spaceRequired > currentSteamFreeMB) {dest1MB = 0;} dest2MB = currentGamesFreeMB + spaceRequired;}
-                else if (target == "storage") {dest1MB = currentSteamFreeMB + spaceRequired; dest2MB = currentGamesFreeMB - spaceRequired; if (currentGamesFreeMB - spaceRequired > currentGamesFreeMB) {dest2MB = 0;}}
+                     if (target == "steam")  {afterSteamFreeMB = currentSteamFreeMB - spaceRequired; if (currentSteamFreeMB - spaceRequired > currentSteamFreeMB) {afterSteamFreeMB = 0;} afterGamesFreeMB = currentGamesFreeMB + spaceRequired;}
+                else if (target == "storage") {afterSteamFreeMB = currentSteamFreeMB + spaceRequired; afterGamesFreeMB = currentGamesFreeMB - spaceRequired; if (currentGamesFreeMB - spaceRequired > currentGamesFreeMB) {afterGamesFreeMB = 0;}}
             beforeLabel.Text = "Before:\n"; beforeLabel.Text += "Steam (" + steamLetter + ":) " + currentSteamFreeMB + " MB free\n"; beforeLabel.Text += "Storage (" + gamesLetter + ":) " + currentGamesFreeMB + " MB free\n";
-            afterLabel.Text = "After:\n"; afterLabel.Text += "Steam (" + steamLetter + ":) " + dest1MB + " MB free\n"; afterLabel.Text += "Storage (" + gamesLetter + ":) " + dest2MB + " MB free\n";
+            afterLabel.Text = "After:\n"; afterLabel.Text += "Steam (" + steamLetter + ":) " + afterSteamFreeMB + " MB free\n"; afterLabel.Text += "Storage (" + gamesLetter + ":) " + afterGamesFreeMB + " MB free\n";
             // This runs after the After figures were computed, so it changes only the displayed
             // size. Example: 400,000 bytes gives 0 MB, which is shown as 1 MB.
             if (spaceUsedByFolder > 0 && spaceRequired == 0) spaceRequired = 1; //We have some size indication, so show it.
@@ -514,7 +514,7 @@ namespace SteamToolApplication
             if (fname.Length >= maxDescriptionLength) fname = fname.Substring(0, maxDescriptionLength) + "...";
             taskGameLabel.Text = spaceRequired + " MB - " + fname + "\n";
             // A result of 0 means either a wrap or an exact fit, and both disable Start.
-            if (dest1MB == 0 || dest2MB == 0)
+            if (afterSteamFreeMB == 0 || afterGamesFreeMB == 0)
             {
                 taskStartButton.Enabled = false;
                 fileCopyBar.Visible = false;
@@ -738,10 +738,10 @@ namespace SteamToolApplication
         {
             string SteamGameDir = GetSteamGameDir(gameDir);
             string GameDirStorage = GetStorageGameDir(gameDir);
-            string SteamDir1 = SteamGameDir.Replace(@"\\", @"\");
+            string SteamDir = SteamGameDir.Replace(@"\\", @"\");
             string StorageDir = GameDirStorage.Replace(@"\\", @"\");
 
-            string WARNING_UNABLE_TO_DELETE = "SteamTool couldn't remove all of the files in '" + SteamDir1 + "' (files were in use).\n\nExit Steam and delete the '" + gameDir + "' folder in Steam using Explorer. After that, select the game in Storage and choose 'Link to Steam'";
+            string WARNING_UNABLE_TO_DELETE = "SteamTool couldn't remove all of the files in '" + SteamDir + "' (files were in use).\n\nExit Steam and delete the '" + gameDir + "' folder in Steam using Explorer. After that, select the game in Storage and choose 'Link to Steam'";
 
             //Cache the pre-move size.
             long gameSize = CalculateDirectorySize(new DirectoryInfo(SteamGameDir), true);
@@ -782,7 +782,7 @@ namespace SteamToolApplication
                     // below.
                     if (Directory.Exists(SteamGameDir))
                     {
-                        throw new UnauthorizedAccessException("Some files could not be deleted from  "+SteamDir1+".");
+                        throw new UnauthorizedAccessException("Some files could not be deleted from  "+SteamDir+".");
                     }
 
                     //Create the junction link.
@@ -806,7 +806,7 @@ namespace SteamToolApplication
                 // swallowed because the loop asks again.
                 while (r == DialogResult.Retry && Directory.Exists(SteamGameDir))
                 {
-                    r = MessageBox.Show("'" + SteamDir1 +"' "+ WARNING_FILES_IN_USE, "SteamTool Warning", MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation);
+                    r = MessageBox.Show("'" + SteamDir +"' "+ WARNING_FILES_IN_USE, "SteamTool Warning", MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation);
                     try
                     {
                         Directory.Delete(SteamGameDir, true);
