@@ -56,7 +56,7 @@ namespace SteamToolApplication
         /// <summary>
         /// Holds the text of the last caught exception; it is only written, never shown.
         /// </summary>
-        string ERRORCODE;
+        string lastErrorText;
 
         //Populate the DirectoryInfo object with the path
         DirectoryInfo junctionParent = null;
@@ -160,9 +160,9 @@ namespace SteamToolApplication
                         {
                             // The return value is the storage folder found from existing
                             // junctions, or null when none has been found yet.
-                            string exitCondition = UpdateSteamListBox(commonPath);
-                            if (exitCondition != null)
-                                UpdateGamesListBox(exitCondition, commonPath);
+                            string storageFolder = UpdateSteamListBox(commonPath);
+                            if (storageFolder != null)
+                                UpdateGamesListBox(storageFolder, commonPath);
                         }
                         steamDirTextBox.Text = commonPath.Replace(@"\\", @"\");
                     }
@@ -233,12 +233,12 @@ namespace SteamToolApplication
 
         //This populates the list of games in Steam Apps.
         //While we're here, we'll go ahead and determine what the storage folder is.
-        private string UpdateSteamListBox(string gPath)
+        private string UpdateSteamListBox(string steamCommonPath)
         {
             error_not_in_destination.Clear();
             junction_targets.Clear();
 
-            string[] list = Directory.GetDirectories(gPath);
+            string[] list = Directory.GetDirectories(steamCommonPath);
             string destinationPath = null;
             bool flagMultJunc = false;
             bool flagReparseNotEnabled = false;
@@ -319,12 +319,12 @@ namespace SteamToolApplication
         }
 
         //Provices an almost duplicate of UpdateSteamListBox, but does not update the UI.
-        private void countJunctions(string gPath)
+        private void countJunctions(string steamCommonPath)
         {
             // Refreshes the same two lists as UpdateSteamListBox without touching any control.
             error_not_in_destination.Clear();
             junction_targets.Clear();
-            string[] list = Directory.GetDirectories(gPath);
+            string[] list = Directory.GetDirectories(steamCommonPath);
             
 
             if (list != null)
@@ -434,7 +434,7 @@ namespace SteamToolApplication
         /// The list passed in is the one the game is selected in. steamListBox means a move to
         /// storage, and gamesListBox means a move back to Steam.
         /// </summary>
-        private void prepareMoveOne(ListBox destinationBox) //Steam-to-Storage or vice-versa, one item at a time
+        private void prepareMoveOne(ListBox sourceBox) //Steam-to-Storage or vice-versa, one item at a time
         {
             ulong currentSteamFreeMB = 0;
             ulong currentGamesFreeMB = 0;
@@ -445,30 +445,30 @@ namespace SteamToolApplication
             string path = "";
 
             // Nothing happens when nothing is selected.
-            if (destinationBox.Items.Count == 0 || destinationBox.SelectedIndex == -1) return;
+            if (sourceBox.Items.Count == 0 || sourceBox.SelectedIndex == -1) return;
 
             folder = new List<object>();
             foldersize = new List<object>();
-            if (destinationBox == steamListBox)
+            if (sourceBox == steamListBox)
             {
                 target = "storage";
             }
-            else if (destinationBox == gamesListBox)
+            else if (sourceBox == gamesListBox)
             {
                 target = "steam";
             }
 
             // A game can only be moved back if its Steam entry is a junction. A stored game that
             // is not linked must go through Link to Steam first.
-            if (target == "steam" && !JunctionPoint.Exists(GetSteamGameDir(destinationBox.Items[destinationBox.SelectedIndex].ToString())))
+            if (target == "steam" && !JunctionPoint.Exists(GetSteamGameDir(sourceBox.Items[sourceBox.SelectedIndex].ToString())))
             {
-                MessageBox.Show("You must first link '"+destinationBox.Items[destinationBox.SelectedIndex].ToString()+"' to Steam before it can be moved.","SteamTool Warning",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+                MessageBox.Show("You must first link '"+sourceBox.Items[sourceBox.SelectedIndex].ToString()+"' to Steam before it can be moved.","SteamTool Warning",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                 return;
             }
             taskDescriptionLabel.Text = "Preparing Move to " + char.ToUpper(target[0]) + target.Substring(1);
-            folder.Add(destinationBox.Items[destinationBox.SelectedIndex]);
-            if (target == "storage") path = GetSteamGameDir(destinationBox.Items[destinationBox.SelectedIndex].ToString());
-            else if (target == "steam") path = GetStorageGameDir(destinationBox.Items[destinationBox.SelectedIndex].ToString());
+            folder.Add(sourceBox.Items[sourceBox.SelectedIndex]);
+            if (target == "storage") path = GetSteamGameDir(sourceBox.Items[sourceBox.SelectedIndex].ToString());
+            else if (target == "steam") path = GetStorageGameDir(sourceBox.Items[sourceBox.SelectedIndex].ToString());
             OpenTaskPanel();
 
             try
@@ -482,7 +482,7 @@ namespace SteamToolApplication
                 if (size >= 0)
                     foldersize.Add((ulong)size);
             }
-            catch (Exception x) { ERRORCODE = x + " Invalid directory " + path; }
+            catch (Exception x) { lastErrorText = x + " Invalid directory " + path; }
             try
             {
                 // ElementAt throws on the empty list. spaceRequired then stays 0, and the warning
@@ -832,7 +832,7 @@ namespace SteamToolApplication
             {
                 // IOException and other errors arrive here. The Steam folder may be partly
                 // deleted, and no junction has been made.
-                ERRORCODE = "" + x;
+                lastErrorText = "" + x;
                 MessageBox.Show("ERROR: Not all files could be removed from the Steam folder to create the link. \n\nTo finish moving '" + gameDir + "' to storage, Exit Steam and delete the '" + gameDir + "' folder in your SteamApps/Common/ folder. When you re-select the game in the right pane, you will be able choose 'Link to Steam'.");
             }
             return null;
@@ -948,7 +948,7 @@ namespace SteamToolApplication
             }
             catch (Exception x)
             {
-                ERRORCODE = "" + x;
+                lastErrorText = "" + x;
                 MessageBox.Show("ERROR: Not all files could be removed from the Storage folder.\nTo remove any warnings, close any programs that are using the files, and remove the extra '" + gameDir + "' from your storage folder.");
             }
 
@@ -1144,22 +1144,22 @@ namespace SteamToolApplication
                 return;
             }
             string game = (string)gamesListBox.Items[gamesListBox.SelectedIndex];
-            string steamPath = GetSteamGameDir(game);
+            string steamGamePath = GetSteamGameDir(game);
             string storagePath = GetStorageGameDir(game);
 
             linkButton.Visible = false;
             linkedLabel.Visible = false;
             HideWarning();
 
-            if (!Directory.Exists(steamPath) && Directory.Exists(storagePath) && !JunctionPoint.Exists(steamPath))
+            if (!Directory.Exists(steamGamePath) && Directory.Exists(storagePath) && !JunctionPoint.Exists(steamGamePath))
             {
                 linkButton.Visible = true;
             }
-            else if (Directory.Exists(storagePath) && JunctionPoint.Exists(steamPath))
+            else if (Directory.Exists(storagePath) && JunctionPoint.Exists(steamGamePath))
             {
                 linkedLabel.Visible = true;
             }
-            else if (Directory.Exists(storagePath) && Directory.Exists(steamPath))
+            else if (Directory.Exists(storagePath) && Directory.Exists(steamGamePath))
             {
                 ShowWarning(WARNING_DUPLICATE);
             }
@@ -1173,12 +1173,12 @@ namespace SteamToolApplication
                 return;
             }
             string game = (string)steamListBox.Items[steamListBox.SelectedIndex];
-            string steamPath = GetSteamGameDir(game);
+            string steamGamePath = GetSteamGameDir(game);
             string destPath = GetStorageGameDir(game);
             HideWarning();
             // Junctions never appear in this list, but the junction check keeps a linked game from
             // being reported as a duplicate.
-            if (Directory.Exists(destPath) && Directory.Exists(steamPath) && !JunctionPoint.Exists(steamPath))
+            if (Directory.Exists(destPath) && Directory.Exists(steamGamePath) && !JunctionPoint.Exists(steamGamePath))
             {
                 ShowWarning(WARNING_DUPLICATE);
             }
