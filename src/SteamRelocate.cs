@@ -193,7 +193,7 @@ namespace SteamToolApplication
                 {
                     for (int i = 0; i <= list.GetUpperBound(0); i++)
                     {
-                        string value = (string)list.GetValue(i);
+                        string value = list[i];
 
                         // An exact string match against junction targets. A storage folder that no
                         // Steam junction points at is reported by the Messages button as not yet
@@ -248,7 +248,7 @@ namespace SteamToolApplication
             {
                 for (int i = 0; i <= list.GetUpperBound(0); i++)
                 {
-                    string value = (string)list.GetValue(i);
+                    string value = list[i];
                     bool exists = JunctionPoint.Exists(value);
                     string target = "";
 
@@ -331,7 +331,7 @@ namespace SteamToolApplication
             {
                 for (int i = 0; i <= list.GetUpperBound(0); i++)
                 {
-                    string value = (string)list.GetValue(i);
+                    string value = list[i];
                     bool exists = JunctionPoint.Exists(value);
                     string target = "";
 
@@ -487,14 +487,14 @@ namespace SteamToolApplication
             {
                 // ElementAt throws on the empty list. spaceRequired then stays 0, and the warning
                 // explains that the size could not be read.
-                spaceUsedByFolder = (ulong)foldersize.ElementAt<object>(0);
+                spaceUsedByFolder = (ulong)foldersize.ElementAt(0);
                 spaceRequired = BtoMB(spaceUsedByFolder);
             }
             catch (Exception)
             {
-                taskGameLabel.Text = "0 MB - " + folder.ElementAt<object>(0) + "\n";
+                taskGameLabel.Text = "0 MB - " + folder.ElementAt(0) + "\n";
                 taskStartButton.Enabled = false;
-                MessageBox.Show(WARNING_FOLDER_TRAVERSAL_A+"'"+folder.ElementAt<object>(0) + "'" + WARNING_FOLDER_TRAVERSAL_B, "SteamTool Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(WARNING_FOLDER_TRAVERSAL_A+"'"+folder.ElementAt(0) + "'" + WARNING_FOLDER_TRAVERSAL_B, "SteamTool Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             // The arithmetic is unsigned, so subtracting more than is free wraps around to a huge
             // value. The "a - b > a" test catches that wrap and clamps to 0. Example: 500 MB free
@@ -509,7 +509,7 @@ namespace SteamToolApplication
             if (spaceUsedByFolder > 0 && spaceRequired == 0) spaceRequired = 1; //We have some size indication, so show it.
 
             int maxDescriptionLength = 28;
-            string fname = folder.ElementAt<object>(0).ToString();
+            string fname = folder.ElementAt(0).ToString();
             // Names of 28 characters or more are cut to 28 and followed by "...".
             if (fname.Length >= maxDescriptionLength) fname = fname.Substring(0, maxDescriptionLength) + "...";
             taskGameLabel.Text = spaceRequired + " MB - " + fname + "\n";
@@ -1031,7 +1031,7 @@ namespace SteamToolApplication
             {
                 string moveResult;
                 //Update storage listbox with moved files.
-                if ((moveResult = MoveGameToStorage(folder.ElementAt<object>(0).ToString())) != null)
+                if ((moveResult = MoveGameToStorage(folder.ElementAt(0).ToString())) != null)
                 {
                     ShowSuccess("Successfully moved '" + moveResult + "' to storage.");
                     gamesDirButton.Visible = false;
@@ -1050,7 +1050,7 @@ namespace SteamToolApplication
             if (target == "steam")
             {
                 string moveResult;
-                if ((moveResult = MoveGameToSteam(folder.ElementAt<object>(0).ToString())) != null)
+                if ((moveResult = MoveGameToSteam(folder.ElementAt(0).ToString())) != null)
                 {
                     ShowSuccess("Successfully moved '" + moveResult + "' to Steam folder");
                 }
