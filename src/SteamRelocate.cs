@@ -928,7 +928,7 @@ namespace SteamToolApplication
                 DialogResult r = DialogResult.Retry;
                 while (r == DialogResult.Retry && Directory.Exists(GameDirStorage))
                 {
-                    r = MessageBox.Show("'" + StorageDir + "' has files that are still in use. \n\nClose any open programs that may be using these files and press Retry to continue.", "SteamTool Warning", MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation);
+                    r = MessageBox.Show("'" + StorageDir + "' " + WARNING_FILES_IN_USE, "SteamTool Warning", MessageBoxButtons.RetryCancel, MessageBoxIcon.Exclamation);
                     try //Clean up if possible.
                     {
                         Directory.Delete(GameDirStorage, true);
