@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SteamTool.Tests
 {
-    /// <summary>The refusals and error paths that the jobs rest on.</summary>
+    /// <summary>The refusals and error paths that the main window's tasks rest on.</summary>
     public class ErrorPathTests
     {
         [Fact]

@@ -7,8 +7,8 @@ using Xunit;
 
 namespace SteamTool.Tests
 {
-    /// <summary>One test a job of the main window, driven through SteamRelocate as Program creates it.</summary>
-    public class JobTests
+    /// <summary>The tasks of the main window, driven through SteamRelocate as Program creates it.</summary>
+    public class MainWindowTests
     {
         [Fact]
         public void StartListsSteamGamesAndFindsStorageFromJunction()
